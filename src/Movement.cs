@@ -18,12 +18,11 @@ public class Movement : MonoBehaviour
 
     void Update()
     {
-        animator.SetFloat("Horizontal", movement.x);
-
         // Raw axes give only -1, 0 or 1 with no smoothing, so the exact comparisons with zero
         // below are reliable.
         movement.x = Input.GetAxisRaw("Horizontal");
         movement.y = Input.GetAxisRaw("Vertical");
+        animator.SetFloat("Horizontal", movement.x);
 
         if (movement.x == 0)
         {

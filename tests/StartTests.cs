@@ -20,11 +20,11 @@ public class StartTests
     }
 
     [Theory]
-    [InlineData("1 0", "Running False RunningRight True")]
-    [InlineData("-1 0", "Running True RunningRight False")]
-    [InlineData("0 1", "Running True RunningRight False")]
-    [InlineData("0 -1", "Running False RunningRight True")]
-    [InlineData("1 0\n0 0", "Running False RunningRight False")]
+    [InlineData("1 0", "Horizontal 1 Running False RunningRight True")]
+    [InlineData("-1 0", "Horizontal -1 Running True RunningRight False")]
+    [InlineData("0 1", "Horizontal 0 Running True RunningRight False")]
+    [InlineData("0 -1", "Horizontal 0 Running False RunningRight True")]
+    [InlineData("1 0\n0 0", "Horizontal 0 Running False RunningRight False")]
     public void AnimatorFollowsTheAxes(string input, string flags)
     {
         Assert.EndsWith(flags, Run(input)[^3]);
