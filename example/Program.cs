@@ -33,11 +33,11 @@ while (!quit && (line = Console.ReadLine()) != null)
         player.SendMessage("Update");
         player.SendMessage("FixedUpdate");
     }
-    else if (words.Length == 2 && words[0] is "enter" or "stay" or "exit")
+    else if (words is ["enter" or "stay" or "exit", _])
     {
         player.SendMessage($"OnTrigger{char.ToUpper(words[0][0])}{words[0][1..]}2D", new GameObject { tag = words[1] }.AddComponent<Collider2D>());
     }
-    else if (words.Length == 1 && words[0] is "LeatherHelmet" or "LeatherPlate" or "IronHelmet" or "IronPlate" or "QuitTheGame")
+    else if (words is ["LeatherHelmet" or "LeatherPlate" or "IronHelmet" or "IronPlate" or "QuitTheGame"])
     {
         canvas.SendMessage(words[0]);
     }

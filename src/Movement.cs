@@ -57,6 +57,6 @@ public class Movement : MonoBehaviour
     private void FixedUpdate()
     {
         // Displacement per physics step is speed times fixedDeltaTime, e.g. 5 × 0.02 = 0.1 units.
-        body.MovePosition(body.position + movement * MovementSpeed * Time.fixedDeltaTime);
+        body.MovePosition(body.position + movement.normalized * MovementSpeed * Time.fixedDeltaTime);
     }
 }

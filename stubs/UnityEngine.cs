@@ -5,7 +5,7 @@ namespace UnityEngine
 {
     public class GameObject
     {
-        public string tag = "Untagged";
+        public string tag;
         public bool activeSelf { get; private set; } = true;
         internal readonly List<Component> components = new();
 
@@ -50,6 +50,8 @@ namespace UnityEngine
     {
         public float x;
         public float y;
+
+        public Vector2 normalized => x == 0 && y == 0 ? this : this * (1 / MathF.Sqrt(x * x + y * y));
 
         public static Vector2 operator +(Vector2 a, Vector2 b) => new Vector2 { x = a.x + b.x, y = a.y + b.y };
 
@@ -98,7 +100,4 @@ namespace UnityEngine.UI
     }
 }
 
-namespace UnityEngine.SceneManagement
-{
-    public static class SceneManager { }
-}
+namespace UnityEngine.SceneManagement { }

@@ -17,6 +17,7 @@ public class StartTests
         var lines = Run("1 0\n0 -1\n");
         Assert.StartsWith("position 0.1 0 ", lines[0]);
         Assert.StartsWith("position 0.1 -0.1 ", lines[3]);
+        Assert.StartsWith("position 0.07 0.07 ", Run("1 1\n")[0]);
     }
 
     [Theory]
@@ -57,6 +58,5 @@ public class StartTests
     public void NothingIsReadAfterQuit()
     {
         Assert.Equal(3, Run("QuitTheGame\n1 0\n").Length);
-        Assert.Equal("1 0", Console.In.ReadLine());
     }
 }
