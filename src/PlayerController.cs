@@ -16,11 +16,11 @@ public class PlayerController : MonoBehaviour
         if (collision.gameObject.tag == "MT1")
         {
             str = "Find the Lost ShopKeeper and Talk to him.";
-            Quest.text = str.ToString();
+            Quest.text = str;
         }else if(collision.gameObject.tag == "MT2")
         {
             str = "Find the Shop and Buy Armor.";
-            Quest.text = str.ToString();
+            Quest.text = str;
         }
     }
 
@@ -37,7 +37,7 @@ public class PlayerController : MonoBehaviour
         if (collision.gameObject.tag == "SC")
         {
             str = "All Quests Completed!";
-            Quest.text = str.ToString();
+            Quest.text = str;
             ShopPanel.SetActive(true);
         }
     }
